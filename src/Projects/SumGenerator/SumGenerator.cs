@@ -9,7 +9,7 @@ namespace SumGenerator
         {
             Console.WriteLine("Processing......");
 
-            string[] lines = File.ReadAllLines("Input\\InputFile.txt");
+            string[] lines = File.ReadAllLines("Input/InputFile.txt");
 
             if (lines.Length == 2)
             {
@@ -18,7 +18,7 @@ namespace SumGenerator
 
                 if (firstNumber.Length > 0 && firstNumber.Length < 5001 && secondNumber.Length > 0 && secondNumber.Length < 5001)
                 {
-                    File.WriteAllText("Output\\OutputFile.txt", CalculateSum(firstNumber, secondNumber));
+                    File.WriteAllText("Output/OutputFile.txt", CalculateSum(firstNumber, secondNumber));
                     Console.WriteLine("Output generated to file bin\\Debug\\Output\\OutputFile.txt.");
                 }
                 else
